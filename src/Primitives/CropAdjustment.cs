@@ -34,6 +34,9 @@ namespace Common.ImageProcessing.Primitives
             CropCenter = CropCenter,
             CropLocation = CropLocation,
             CropAngle = CropAngle,
+            CropRatio = CropRatio,
+            FlipH = FlipH,
+            FlipV = FlipV,
         };
         
         /// <summary>
